@@ -1,0 +1,96 @@
+using System.Net.Http;
+using System.Threading;
+using System.Threading.Tasks;
+using ModernHttpClient;
+using MvvmCross.Platform;
+
+namespace BloggerApp.Core
+{
+	/// <summary>
+	/// Sends requests and reports results through SuccessResponse and ErrorResponse events instead
+	/// of return values.
+	/// </summary>
+	public class APIManagerService : IAPIManagerService
+	{
+		private string _acessToken;
+
+		public APIManagerService()
+		{
+            
+		}
+
+		/// <summary>
+		/// The stored user's token wins; the in-memory token is used only when no user is stored.
+		/// </summary>
+		public string GetAcessToken()
+		{
+			var dbMgr = Mvx.Resolve<IDBManagerService>();
+			var mUser = dbMgr.GetUserDefaults();
+			if (mUser != null)
+			{
+				return mUser.AccessToken;
+			}
+			else {
+				return this._acessToken;
+			}
+		}
+
+		public void SetAccessToken(string AccessTokenIs)
+		{
+			this._acessToken = AccessTokenIs;
+		}
+       
+		public async Task ProcessRequest(BaseRequest request)
+		{
+			// This handler is never given to the HttpClient below, so the default handler sends
+			// the request.
+			var handler = new NativeMessageHandler();
+
+			using (var client = new HttpClient())
+			{
+				// 30 second limit; a timeout or network error is only written to debug output, so
+				// neither event fires.
+				client.Timeout = new System.TimeSpan(0, 0, 30);
+
+				using (var tokenSource = new CancellationTokenSource(client.Timeout))
+				{
+
+					try
+					{
+						using (var requestMessage = request.GetHttpRequestMessage())
+						using (HttpResponseMessage response = await client.SendAsync(requestMessage))
+						{
+
+							if (response.IsSuccessStatusCode)
+							{
+								// The body is read twice; only the string form is passed on.
+								byte[] result = await response.Content.ReadAsByteArrayAsync();
+
+								string returnString = await response.Content.ReadAsStringAsync();
+
+								this.OnSuccessResponse(new SuccessResponseEventArg(returnString));
+							}
+							else
+							{
+								var message = await response.Content.ReadAsStringAsync();
+								// Non-success status codes raise ErrorResponse with the response
+								// body as text.
+								this.OnErrorResponse(new ErrorResponseEventArg(message));
+							}
+						}
+					}
+					catch (System.Exception ex)
+					{
+						System.Diagnostics.Debug.WriteLine(ex.StackTrace);
+						System.Diagnostics.Debug.WriteLine(ex.Message);
+					}
+				}
+			}
+		}
+
+        public void logout()
+        {
+			
+        }
+	}
+}
