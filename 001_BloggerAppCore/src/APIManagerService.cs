@@ -12,6 +12,9 @@ namespace BloggerApp.Core
 	/// </summary>
 	public class APIManagerService : IAPIManagerService
 	{
+		public event System.EventHandler<SuccessResponseEventArg> SuccessResponse;
+		public event System.EventHandler<ErrorResponseEventArg> ErrorResponse;
+
 		private string _acessToken;
 
 		public APIManagerService()
@@ -68,14 +71,14 @@ namespace BloggerApp.Core
 
 								string returnString = await response.Content.ReadAsStringAsync();
 
-								this.OnSuccessResponse(new SuccessResponseEventArg(returnString));
+								this.OnSuccessResponse(new SuccessResponseEventArg { Response = returnString });
 							}
 							else
 							{
 								var message = await response.Content.ReadAsStringAsync();
 								// Non-success status codes raise ErrorResponse with the response
 								// body as text.
-								this.OnErrorResponse(new ErrorResponseEventArg(message));
+								this.OnErrorResponse(new ErrorResponseEventArg { ErrorData = message });
 							}
 						}
 					}
@@ -86,6 +89,16 @@ namespace BloggerApp.Core
 					}
 				}
 			}
+		}
+
+		protected virtual void OnSuccessResponse(SuccessResponseEventArg e)
+		{
+			SuccessResponse?.Invoke(this, e);
+		}
+
+		protected virtual void OnErrorResponse(ErrorResponseEventArg e)
+		{
+			ErrorResponse?.Invoke(this, e);
 		}
 
         public void logout()

@@ -84,6 +84,14 @@ namespace BloggerApp.Core
             }
         }
 
+        /// <summary>
+        /// Puts the serialised query object into the JSON body.
+        /// </summary>
+        public void assignParms(object parms)
+        {
+            JsonRequestBody = Newtonsoft.Json.JsonConvert.SerializeObject(parms);
+        }
+
         public virtual void OnRequestsuccess(string Response)
         {
             try

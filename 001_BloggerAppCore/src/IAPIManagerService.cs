@@ -1,9 +1,13 @@
+using System;
 using System.Threading.Tasks;
 
 namespace BloggerApp.Core
 {
     public interface IAPIManagerService
     {
+        event EventHandler<SuccessResponseEventArg> SuccessResponse;
+        event EventHandler<ErrorResponseEventArg> ErrorResponse;
+
         string GetAcessToken();
         void SetAccessToken(string AccessTokenIs);
         /// <summary>

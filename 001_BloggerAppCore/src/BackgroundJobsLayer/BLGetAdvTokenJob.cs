@@ -30,10 +30,10 @@ namespace BloggerApp.Core.BackgroundJobsLayer
             IDBManagerService dbManager = Mvx.Resolve<IDBManagerService>();
             IMvxMessenger mMessenger = Mvx.Resolve<IMvxMessenger>();
 
-            GetAdvTokenRequest request = new GetAdvTokenRequest();
+            GetAdvTokenRequest request = new GetAdvTokenRequest(BLConstants.APPID);
             // The success and error actions are handlers for this request, set before it is sent
             // to the server.
-            request.ResponseSuccessAction = delegate (object sender, SuccessResponseEventArg e)
+            request.SuccessRequest += delegate (object sender, SuccessResponseEventArg e)
             {
                 // The response body is a JSON-encoded string, so it is deserialized rather than
                 // used raw; this strips the quotes and escapes.
@@ -50,7 +50,7 @@ namespace BloggerApp.Core.BackgroundJobsLayer
                 ReceiveAdvTokenMessage t = new ReceiveAdvTokenMessage(this, true, null);
                 mMessenger.Publish(t);
             };
-            request.ResponseErrorAction = delegate (object sender, ErrorResponseEventArg e)
+            request.FailedRequest += delegate (object sender, ErrorResponseEventArg e)
             {
                 mMessenger.Publish(new ReceiveMsgMessage(this, false, e.ErrorData, null));
             };

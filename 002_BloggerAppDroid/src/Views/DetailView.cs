@@ -25,8 +25,8 @@ namespace BloggerApp.Droid.Views
 		protected override void OnCreate (Bundle bundle)
 		{
 			base.OnCreate (bundle);
-			this.SetContentView (Resource.Layout.DetailView);
-			TextView txtDictContent = FindViewById<TextView> (Resource.Id.DEtailText);
+			this.SetContentView (Resource.Layout.DetailLayout);
+			TextView txtDictContent = FindViewById<TextView> (Resource.Id.textViewDetails);
 
 			try{
 

@@ -16,7 +16,6 @@ using Android.Views;
 using Android.Gms.Ads;
 
 using admobDemo.AndroidPhone.ad;
-using Android.Graphics;
 using BloggerApp.Core;
 
 using BloggerApp.Core.Messages;

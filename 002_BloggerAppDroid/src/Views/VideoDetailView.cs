@@ -29,10 +29,10 @@ namespace BloggerApp.Droid.Views
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            this.SetContentView(Resource.Layout.VideoDetailView);
+            this.SetContentView(Resource.Layout.VideoDetailLayout);
             // The cast requires a VideoDetailViewModel, and TextDisplay must hold the URL to open.
             var viewModel = (VideoDetailViewModel)this.ViewModel;
-            var webView = FindViewById<WebView>(Resource.Id.webView);
+            var webView = FindViewById<WebView>(Resource.Id.webView1);
             webView.Settings.JavaScriptEnabled = true;
             webView.Settings.DomStorageEnabled = true;
             // A plain WebViewClient keeps link navigation inside this web view.
@@ -104,9 +104,9 @@ namespace BloggerApp.Droid.Views
 					_bannerad = admobDemo.AndroidPhone.ad.AdWrapper.ConstructStandardBanner (this, AdSize.SmartBanner, split [0]);
 					admobDemo.AndroidPhone.ad.AdWrapper.CustomBuild (_bannerad);
 
-					// The layout needs a LinearLayout with id BannerLinear. If the view is
+					// The layout needs a LinearLayout with id videodetaillayoutbanner. If the view is
 					// missing, the exception is caught and banneradvshown stays false.
-					var layout = (Android.Widget.LinearLayout)FindViewById (Resource.Id.BannerLinear);
+					var layout = (Android.Widget.LinearLayout)FindViewById (Resource.Id.videodetaillayoutbanner);
 					layout.AddView (_bannerad);
 
 					banneradvshown = true;
