@@ -7,8 +7,8 @@ using MvvmCross.Platform;
 namespace BloggerApp.Core
 {
 	/// <summary>
-	/// Sends requests and reports results through SuccessResponse and ErrorResponse events instead
-	/// of return values.
+	/// Sends requests and reports results to the request's SuccessRequest or FailedRequest, then
+	/// through the SuccessResponse and ErrorResponse events, instead of return values.
 	/// </summary>
 	public class APIManagerService : IAPIManagerService
 	{
@@ -71,13 +71,15 @@ namespace BloggerApp.Core
 
 								string returnString = await response.Content.ReadAsStringAsync();
 
+								request.OnRequestsuccess(returnString);
 								this.OnSuccessResponse(new SuccessResponseEventArg { Response = returnString });
 							}
 							else
 							{
 								var message = await response.Content.ReadAsStringAsync();
-								// Non-success status codes raise ErrorResponse with the response
-								// body as text.
+								// Non-success status codes raise FailedRequest and ErrorResponse with
+								// the response body as text.
+								request.OnRequestFailed(message);
 								this.OnErrorResponse(new ErrorResponseEventArg { ErrorData = message });
 							}
 						}

@@ -64,10 +64,10 @@ namespace BloggerApp.Tests
             File.WriteAllText(DataFile, data.ToJsonString());
         }
 
-        /// <summary>Joins the app as Setup does, without a device, on a new private folder.</summary>
-        public static void InitializeSetup()
+        /// <summary>Joins the app as Setup does, without a device, on the given or a new private folder.</summary>
+        public static void InitializeSetup(string home = null)
         {
-            var home = Directory.CreateTempSubdirectory("bloggerapp").FullName;
+            home ??= Directory.CreateTempSubdirectory("bloggerapp").FullName;
             Directory.CreateDirectory(Path.Combine(home, "Documents"));
             Environment.SetEnvironmentVariable("HOME", home);
             new Setup(null).Initialize();

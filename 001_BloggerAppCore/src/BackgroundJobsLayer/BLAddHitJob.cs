@@ -30,7 +30,6 @@ namespace BloggerApp.Core.BackgroundJobsLayer
             // still be set when the job runs.
             var request = new AddHitRequest(BLConstants.itemselected.InsideText);
                 
-            // Handlers are attached here, but nothing in this method sends the request.
             request.SuccessRequest += (object sender, SuccessResponseEventArg e) =>
             {
                 var responseXML = e.Response;
@@ -39,6 +38,8 @@ namespace BloggerApp.Core.BackgroundJobsLayer
             request.FailedRequest += (object sender, ErrorResponseEventArg e) =>
             {
             };
+
+            await APiManagher.ProcessRequest(request);
         }
         
     }
