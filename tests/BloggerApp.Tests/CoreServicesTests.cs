@@ -72,7 +72,7 @@ namespace BloggerApp.Tests
         }
 
         [Fact]
-        public void Requests_SetMethodBodyAndHeaders()
+        public async Task Requests_SetMethodBodyAndHeaders()
         {
             var get = new BaseGetRequest { ServerUrl = "http://h/x" }.GetHttpRequestMessage();
             Assert.Equal((HttpMethod.Get, null), (get.Method, get.Content));
@@ -80,14 +80,14 @@ namespace BloggerApp.Tests
 
             var post = new BasePostRequest { ServerUrl = "http://h/x", JsonRequestBody = "{\"a\":1}", ContentType = "application/json",
                 AddAuthorizationToken = true, AuthorizationValue = "Bearer t" }.GetHttpRequestMessage();
-            Assert.Equal("{\"a\":1}", post.Content.ReadAsStringAsync().Result);
+            Assert.Equal("{\"a\":1}", await post.Content.ReadAsStringAsync());
             Assert.Equal("application/json", post.Content.Headers.ContentType.MediaType);
             Assert.Equal(2, post.Headers.GetValues("Accept").Count());
             Assert.Equal("Bearer t", post.Headers.GetValues("Authorization").Single());
 
             var put = new BasePutRequest { ServerUrl = "http://h/x", ContentType = "application/json", AddHeaders = false, AddAuthorizationToken = true }
                 .GetHttpRequestMessage();
-            Assert.Equal((HttpMethod.Put, ""), (put.Method, put.Content.ReadAsStringAsync().Result));
+            Assert.Equal((HttpMethod.Put, ""), (put.Method, await put.Content.ReadAsStringAsync()));
             Assert.False(put.Headers.Contains("Authorization"));
             Assert.Equal(HttpMethod.Delete, new BaseDeleteRequest { ServerUrl = "http://h/x", ContentType = "text/plain" }.GetHttpRequestMessage().Method);
 
@@ -119,7 +119,7 @@ namespace BloggerApp.Tests
         }
 
         [Fact]
-        public void JobManager_HandsParametersToTheJobBeforeItRuns()
+        public async Task JobManager_HandsParametersToTheJobBeforeItRuns()
         {
             TestApp.InitializeSetup();
             var jobs = Mvx.Resolve<IBLJobManagerService>();
@@ -127,10 +127,10 @@ namespace BloggerApp.Tests
             var file = new byte[] { 1, 2 };
             RecordingJob.Seen.Clear();
 
-            Assert.Equal(1, jobs.ExecuteJob(typeof(RecordingJob)).Result);
-            Assert.Equal(1, jobs.ExecuteJobWithParm(typeof(RecordingJob), param).Result);
-            Assert.Equal(1, jobs.ExecuteJobWithFileParm(typeof(RecordingJob), param, file).Result);
-            Assert.Equal(1, jobs.ExecuteJob(typeof(FailingJob)).Result);
+            Assert.Equal(1, await jobs.ExecuteJob(typeof(RecordingJob)));
+            Assert.Equal(1, await jobs.ExecuteJobWithParm(typeof(RecordingJob), param));
+            Assert.Equal(1, await jobs.ExecuteJobWithFileParm(typeof(RecordingJob), param, file));
+            Assert.Equal(1, await jobs.ExecuteJob(typeof(FailingJob)));
 
             Assert.Equal(new object[] { null, null, param, null, param, file }, RecordingJob.Seen);
         }
