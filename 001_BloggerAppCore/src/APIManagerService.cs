@@ -51,8 +51,8 @@ namespace BloggerApp.Core
 
 			using (var client = new HttpClient())
 			{
-				// 30 second limit; a timeout or network error is only written to debug output, so
-				// neither event fires.
+				// 30 second limit; a timeout or network error is reported as a failure like an error
+				// status, with the exception's message as the error text.
 				client.Timeout = new System.TimeSpan(0, 0, 30);
 
 				using (var tokenSource = new CancellationTokenSource(client.Timeout))
@@ -88,6 +88,8 @@ namespace BloggerApp.Core
 					{
 						System.Diagnostics.Debug.WriteLine(ex.StackTrace);
 						System.Diagnostics.Debug.WriteLine(ex.Message);
+						request.OnRequestFailed(ex.Message);
+						this.OnErrorResponse(new ErrorResponseEventArg { ErrorData = ex.Message });
 					}
 				}
 			}

@@ -62,6 +62,10 @@ namespace BloggerApp.Tests
 
                 Assert.Contains("[toast] Unable to download. Please Restart.", app.Run("click myButton"));
                 Assert.Equal(4, ListedItems);
+
+                app.StopServer();
+                Assert.Contains("[toast] Unable to download. Please Restart.", app.Run("click myButton"));
+                Assert.Equal(4, ListedItems);
             }
         }
 

@@ -73,6 +73,8 @@ namespace BloggerApp.Tests
             new Setup(null).Initialize();
         }
 
+        public void StopServer() => _server.StopAsync().Wait();
+
         public void Dispose()
         {
             Console.SetOut(_console);

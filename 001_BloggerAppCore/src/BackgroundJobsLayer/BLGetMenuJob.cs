@@ -28,8 +28,8 @@ namespace BloggerApp.Core.BackgroundJobsLayer
         }
 
         /// <summary>
-        /// Handlers are attached to the shared API manager before the request is sent; exceptions
-        /// from building or sending the request are swallowed, so callers see no failure.
+        /// Handlers are attached to this job's own request before it is sent; a failure to build or
+        /// send it reaches the error handler.
         /// </summary>
         public override async Task DoJob()
         {
@@ -39,12 +39,11 @@ namespace BloggerApp.Core.BackgroundJobsLayer
             // "1" replaces the "@" placeholder in the menu API path.
             GetMenuRequest mGetRequest = new GetMenuRequest("1");
 
-            // Runs on every SuccessResponse of the shared API manager, so it also fires for other
-            // requests sent through it while still subscribed.
+            // Runs only for this job's request.
             void GetMenuSuccessEventResponseFailure(object sender, SuccessResponseEventArg e)
             {
-                // A null or non-array response body makes the foreach or deserialization throw
-                // inside the event handler.
+                // A null or non-array response body makes the foreach or deserialization throw;
+                // the request turns that into its FailedRequest.
                 var retResultObj = JsonConvert.DeserializeObject<List<DTOGetMenu>>(e.Response);
                 var dbUser   =  mDBManager.GetUserDefaults();
 
@@ -134,9 +133,8 @@ namespace BloggerApp.Core.BackgroundJobsLayer
                 mMessenger.Publish(new ReceiveMsgMessage(this, false, e.ErrorData, null));
             }
 
-            // Handlers are never removed, so each run adds another pair to the shared singleton.
-            mAPIManager.SuccessResponse += GetMenuSuccessEventResponseFailure;
-            mAPIManager.ErrorResponse += GetMenuErrorEventResponseFailure;
+            mGetRequest.SuccessRequest += GetMenuSuccessEventResponseFailure;
+            mGetRequest.FailedRequest += GetMenuErrorEventResponseFailure;
             try
             {
                 FilterOperators mFilter1 = new FilterOperators("Status", "0", FilterOps.eq, OrderOps.asc);
