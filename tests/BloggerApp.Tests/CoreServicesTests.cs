@@ -119,7 +119,7 @@ namespace BloggerApp.Tests
         }
 
         [Fact]
-        public async Task JobManager_HandsParametersToTheJobBeforeItRuns()
+        public async Task JobManager_HandsParametersToTheJobAndReportsFailures()
         {
             TestApp.InitializeSetup();
             var jobs = Mvx.Resolve<IBLJobManagerService>();
@@ -130,7 +130,10 @@ namespace BloggerApp.Tests
             Assert.Equal(1, await jobs.ExecuteJob(typeof(RecordingJob)));
             Assert.Equal(1, await jobs.ExecuteJobWithParm(typeof(RecordingJob), param));
             Assert.Equal(1, await jobs.ExecuteJobWithFileParm(typeof(RecordingJob), param, file));
-            Assert.Equal(1, await jobs.ExecuteJob(typeof(FailingJob)));
+            Assert.Equal(0, await jobs.ExecuteJob(typeof(FailingJob)));
+            Assert.Equal(0, await jobs.ExecuteJob(typeof(object)));
+            Assert.Equal(0, await jobs.ExecuteJobWithParm(typeof(FailingJob), param));
+            Assert.Equal(0, await jobs.ExecuteJobWithFileParm(typeof(FailingJob), param, file));
 
             Assert.Equal(new object[] { null, null, param, null, param, file }, RecordingJob.Seen);
         }

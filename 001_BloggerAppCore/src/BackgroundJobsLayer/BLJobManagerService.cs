@@ -6,8 +6,8 @@ using Bloggerapp.Core.BackgroundJobsLayer;
 namespace BloggerApp.Core.BackgroundJobsLayer
 {
 	/// <summary>
-	/// Creates jobs by reflection and runs them; every failure is swallowed and most methods return
-	/// 1 regardless of outcome.
+	/// Creates jobs by reflection and runs them; a job that can't be created or throws is not passed
+	/// on, and the methods return 1 when the job ran and 0 when it failed.
 	/// </summary>
 	public class BLJobManagerService : IBLJobManagerService
 	{
@@ -32,13 +32,14 @@ namespace BloggerApp.Core.BackgroundJobsLayer
 			{
 				BLJob job = null;
 				// jobType must have a public parameterless constructor and derive from BLJob;
-				// otherwise job is null and the call below throws, which is caught.
+				// otherwise job is null and the call below throws, which is caught and returns 0.
 				job =  Activator.CreateInstance(jobType) as BLJob;
 
 				await job.DoJob();
 			}
 			catch (Exception ex)
 			{
+				return 0;
 			}
 			return 1;
 		}
@@ -56,6 +57,7 @@ namespace BloggerApp.Core.BackgroundJobsLayer
 			}
 			catch (Exception ex)
 			{
+				return 0;
 			}
 			return 1;
 		}
@@ -71,6 +73,7 @@ namespace BloggerApp.Core.BackgroundJobsLayer
 			}
 			catch (Exception ex)
 			{
+				return 0;
 			}
 			return 1;
 		}
@@ -110,6 +113,7 @@ namespace BloggerApp.Core.BackgroundJobsLayer
 			}
 			catch (Exception ex)
 			{
+				return 0;
 			}
 			return 1;
 		}
