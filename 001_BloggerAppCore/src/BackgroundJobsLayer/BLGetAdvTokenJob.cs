@@ -52,7 +52,7 @@ namespace BloggerApp.Core.BackgroundJobsLayer
             };
             request.FailedRequest += delegate (object sender, ErrorResponseEventArg e)
             {
-                mMessenger.Publish(new ReceiveMsgMessage(this, false, e.ErrorData, null));
+                mMessenger.Publish(new ReceiveAdvTokenMessage(this, false, e.ErrorData));
             };
 
             await apiMgr.ProcessRequest(request);
