@@ -49,8 +49,8 @@ namespace BloggerApp.Core
         }
 
         /// <summary>
-        /// Returns the message even if a header add throws, so the caller may get a request without
-        /// some headers.
+        /// A header or body that can't be added throws, so the caller never sends a request without
+        /// them.
         /// </summary>
         public virtual HttpRequestMessage GetHttpRequestMessage()
         {
@@ -80,7 +80,7 @@ namespace BloggerApp.Core
             }
             catch (Exception ex)
             {
-                return request;
+                throw;
             }
         }
 

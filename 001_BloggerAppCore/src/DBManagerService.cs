@@ -10,7 +10,7 @@ namespace BloggerApp.Core
 {
     /// <summary>
     /// Wraps the SQLite connection; most calls hold the shared static lock, and errors return null,
-    /// 0 or nothing instead of throwing.
+    /// 0 or nothing instead of throwing, except when the connection or tables can't be made.
     /// </summary>
     public class DBManagerService: IDBManagerService
     {
@@ -40,6 +40,7 @@ namespace BloggerApp.Core
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
