@@ -90,7 +90,7 @@ namespace BloggerApp.Droid.Views
             set.Apply();
 
 
-            _advtokenRequestRelation = Mvx.Resolve<IMvxMessenger>().Subscribe<ReceiveAdvTokenMessage>(OnGetAdvTokenResponse);
+            _advtokenRequestRelation = _advtokenRequestRelation ?? Mvx.Resolve<IMvxMessenger>().Subscribe<ReceiveAdvTokenMessage>(OnGetAdvTokenResponse);
 
             ImageButton btnscr = FindViewById<ImageButton>(Resource.Id.btninfo);
             // The info button exists in the layout but is shown only when BLConstants.showSource
@@ -124,7 +124,7 @@ namespace BloggerApp.Droid.Views
 
         public async void OnGetAdvTokenResponse(ReceiveAdvTokenMessage msg)
         {
-            Mvx.Resolve<IMvxMessenger>().Unsubscribe<ReceiveMsgMessage>(_advtokenRequestRelation);
+            Mvx.Resolve<IMvxMessenger>().Unsubscribe<ReceiveAdvTokenMessage>(_advtokenRequestRelation);
             
             // Only a successful response builds the banner.
             if (msg.successResponse == true)
