@@ -40,29 +40,28 @@ namespace BloggerApp.Core.BackgroundJobsLayer
             GetMenuRequest mGetRequest = new GetMenuRequest("1");
 
             // Runs only for this job's request.
-            void GetMenuSuccessEventResponseFailure(object sender, SuccessResponseEventArg e)
+            void OnGetMenuSuccess(object sender, SuccessResponseEventArg e)
             {
                 // A null or non-array response body makes the foreach or deserialization throw;
                 // the request turns that into its FailedRequest.
                 var retResultObj = JsonConvert.DeserializeObject<List<DTOGetMenu>>(e.Response);
-                var dbUser   =  mDBManager.GetUserDefaults();
 
                 foreach (var one in retResultObj)
                 {
-                    string var_displayname = string.Empty;
-                    string var_text = string.Empty;
-                    string var_image_guid = string.Empty;
+                    string displayName = string.Empty;
+                    string insideText = string.Empty;
+                    string imageUrl = string.Empty;
 
                     // Version 1 carries plain text; versions 2 and 3 carry DisplayName and
                     // InsideText as Base64 of UTF-8, e.g. "SGk=" becomes "Hi". Any other version
                     // stores empty DisplayName, InsideText and ImageGuid.
                     if (one.EVersion == 1)
                     {
-                        var_displayname = one.DisplayName;
-                        var_text = one.InsideText;
+                        displayName = one.DisplayName;
+                        insideText = one.InsideText;
                         // The image field becomes a full URL: server URL, then image API path,
                         // then the guid.
-                        var_image_guid = BLConstants.serverURL + BLConstants.GetImage_API + one.ImageGuid;
+                        imageUrl = BLConstants.serverURL + BLConstants.GetImage_API + one.ImageGuid;
                     }else if (one.EVersion == 2){
                         
                         // A null field stays empty; a non-Base64 value makes FromBase64String
@@ -70,36 +69,32 @@ namespace BloggerApp.Core.BackgroundJobsLayer
                         if (one.InsideText !=null)
                         {
                             var base64EncodedBytes = System.Convert.FromBase64String(one.InsideText);
-                            var var_1 = System.Text.Encoding.UTF8.GetString(base64EncodedBytes, 0, base64EncodedBytes.Length);
-                            var_text = var_1;    
+                            insideText = System.Text.Encoding.UTF8.GetString(base64EncodedBytes, 0, base64EncodedBytes.Length);
                         }
 
-                        var_image_guid = BLConstants.serverURL + BLConstants.GetImage_API + one.ImageGuid;
+                        imageUrl = BLConstants.serverURL + BLConstants.GetImage_API + one.ImageGuid;
 
                         if (one.DisplayName != null)
                         {
                             var base64EncodedBytes = System.Convert.FromBase64String(one.DisplayName);
-                            var var_disp = System.Text.Encoding.UTF8.GetString(base64EncodedBytes, 0, base64EncodedBytes.Length);
-                            var_displayname = var_disp;
+                            displayName = System.Text.Encoding.UTF8.GetString(base64EncodedBytes, 0, base64EncodedBytes.Length);
                         }
 
                     } else if (one.EVersion == 3)
                     {
                         if (one.InsideText != null)
                         {
-                            var base64EncodedBytes1 = System.Convert.FromBase64String(one.InsideText);
-                            var var_1 = System.Text.Encoding.UTF8.GetString(base64EncodedBytes1, 0, base64EncodedBytes1.Length);
-                            var_text = var_1;
+                            var base64EncodedBytes = System.Convert.FromBase64String(one.InsideText);
+                            insideText = System.Text.Encoding.UTF8.GetString(base64EncodedBytes, 0, base64EncodedBytes.Length);
                         }
 
-                        var_image_guid = BLConstants.serverURL + BLConstants.GetImage_API + one.ImageGuid;
+                        imageUrl = BLConstants.serverURL + BLConstants.GetImage_API + one.ImageGuid;
 
                         if (one.DisplayName != null)
                         {
 
-                            var base64EncodedBytes1 = System.Convert.FromBase64String(one.DisplayName);
-                            var var_disp = System.Text.Encoding.UTF8.GetString(base64EncodedBytes1, 0, base64EncodedBytes1.Length);
-                            var_displayname = var_disp;
+                            var base64EncodedBytes = System.Convert.FromBase64String(one.DisplayName);
+                            displayName = System.Text.Encoding.UTF8.GetString(base64EncodedBytes, 0, base64EncodedBytes.Length);
                         }
                     }
 
@@ -109,10 +104,10 @@ namespace BloggerApp.Core.BackgroundJobsLayer
                     {
                         Id = one.Id,
 						type = one.type,
-						DisplayName = var_displayname,
+						DisplayName = displayName,
 						Description = one.Description,
-						InsideText = var_text,
-						ImageGuid = var_image_guid,
+						InsideText = insideText,
+						ImageGuid = imageUrl,
 						FromAppListedId = one.FromAppListedId,
                     };
 
@@ -127,14 +122,14 @@ namespace BloggerApp.Core.BackgroundJobsLayer
             }
 
            
-            void GetMenuErrorEventResponseFailure(object sender, ErrorResponseEventArg e)
+            void OnGetMenuError(object sender, ErrorResponseEventArg e)
             {
                 // Failure message carries the error body and a null list.
                 mMessenger.Publish(new ReceiveMsgMessage(this, false, e.ErrorData, null));
             }
 
-            mGetRequest.SuccessRequest += GetMenuSuccessEventResponseFailure;
-            mGetRequest.FailedRequest += GetMenuErrorEventResponseFailure;
+            mGetRequest.SuccessRequest += OnGetMenuSuccess;
+            mGetRequest.FailedRequest += OnGetMenuError;
             try
             {
                 FilterOperators mFilter1 = new FilterOperators("Status", "0", FilterOps.eq, OrderOps.asc);
