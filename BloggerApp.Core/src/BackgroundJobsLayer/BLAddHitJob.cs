@@ -21,9 +21,9 @@ namespace BloggerApp.Core.BackgroundJobsLayer
 
         public override async Task DoJob()
         {
-            var APiManagher = Mvx.Resolve<IAPIManagerService>();
+            var apiManager = Mvx.Resolve<IAPIManagerService>();
             var DBManager = Mvx.Resolve<IDBManagerService>();
-            var messengenger = Mvx.Resolve<IMvxMessenger>();
+            var messenger = Mvx.Resolve<IMvxMessenger>();
             var UtilityService = Mvx.Resolve<IBAHelperService>();
 
             // Uses the selected item's InsideText as the URL parameter, so the selection must
@@ -32,14 +32,13 @@ namespace BloggerApp.Core.BackgroundJobsLayer
                 
             request.SuccessRequest += (object sender, SuccessResponseEventArg e) =>
             {
-                var responseXML = e.Response;
             };
 
             request.FailedRequest += (object sender, ErrorResponseEventArg e) =>
             {
             };
 
-            await APiManagher.ProcessRequest(request);
+            await apiManager.ProcessRequest(request);
         }
         
     }

@@ -41,14 +41,13 @@ namespace BloggerApp.Core.BackgroundJobsLayer
 
                 // Read-modify-write of the saved settings record: only the token changes, and all
                 // other settings are kept.
-                var staffDefault = dbManager.GetUserDefaults();
-                staffDefault.FBUserToken = fbToken;
-                dbManager.Update(staffDefault);
+                var userDefaults = dbManager.GetUserDefaults();
+                userDefaults.FBUserToken = fbToken;
+                dbManager.Update(userDefaults);
 
                 // Published after the update, so subscribers that read the settings see the new
                 // token.
-                ReceiveAdvTokenMessage t = new ReceiveAdvTokenMessage(this, true, null);
-                mMessenger.Publish(t);
+                mMessenger.Publish(new ReceiveAdvTokenMessage(this, true, null));
             };
             request.FailedRequest += delegate (object sender, ErrorResponseEventArg e)
             {
