@@ -66,9 +66,6 @@ namespace BloggerApp.Core
 
 							if (response.IsSuccessStatusCode)
 							{
-								// The body is read twice; only the string form is passed on.
-								byte[] result = await response.Content.ReadAsByteArrayAsync();
-
 								string returnString = await response.Content.ReadAsStringAsync();
 
 								request.OnRequestsuccess(returnString);

@@ -14,14 +14,14 @@ namespace BloggerApp.Core
 			
             try
             {
-                var _PramsObj = BLConstants.GetMenu_API.Replace("@", PramsObj);
+                var RequestURl = BLConstants.GetMenu_API.Replace("@", PramsObj);
 
                 AddAuthorizationToken = false;
                 AddHeaders = false;
                      
                 this.ContentType = BLConstants.CONTENT_TYPE_APPLICATIONJSON;
                 // Any exception while building the URL is swallowed, leaving ServerUrl unset.
-                this.ServerUrl = BLConstants.serverURL + _PramsObj;
+                this.ServerUrl = BLConstants.serverURL + RequestURl;
             }
             catch (Exception E)
             {
