@@ -8,7 +8,7 @@ namespace BloggerApp.Core.ViewModels
     public class DetailViewModel : MvxViewModel
     {
         private MenuModelItem _item;
-       private string _testDisplay = string.Empty;
+       private string _textDisplay = string.Empty;
         private string _imgUrl = string.Empty;
 
         /// <summary>
@@ -29,8 +29,8 @@ namespace BloggerApp.Core.ViewModels
         }
         public string TextDisplay
         {
-            get { return _testDisplay; }
-            set { SetProperty(ref _testDisplay, value); }
+            get { return _textDisplay; }
+            set { SetProperty(ref _textDisplay, value); }
         }
 
         public string ImageUrlDisplay
@@ -50,8 +50,8 @@ namespace BloggerApp.Core.ViewModels
         /// </summary>
         async public void AddHit()
         {
-            var jobm = Mvx.Resolve<IBLJobManagerService>();
-            await jobm.ExecuteJob(typeof(BLAddHitJob));
+            var jobManager = Mvx.Resolve<IBLJobManagerService>();
+            await jobManager.ExecuteJob(typeof(BLAddHitJob));
         }
     }
 }

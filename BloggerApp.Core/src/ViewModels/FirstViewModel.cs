@@ -42,13 +42,13 @@ namespace BloggerApp.Core.ViewModels
 
 		public string inviteBtnTitle {get;set;}
 
-		private MenuModelItem _selectedFriend;
+		private MenuModelItem _selectedItem;
 		public String facebookToken;
 
 		public FirstViewModel ()
 		{
 			ShowSource = BLConstants.showSource;
-			LoadFriendRequestData();
+			LoadMenuItems();
 			mMessangerService = Mvx.Resolve<IMvxMessenger> ();
 			DBUserDefaults uDefaults = Mvx.Resolve<IDBManagerService> ().GetUserDefaults ();
 			// A first run stores defaults with an empty token, so the check below still starts a
@@ -61,7 +61,7 @@ namespace BloggerApp.Core.ViewModels
 			if (uDefaults.FBUserToken == null || uDefaults.FBUserToken.Length <= 0) {
 				FetchAdvToken ();
 			}
-			// Relies on the list set by the earlier LoadFriendRequestData call, which is never
+			// Relies on the list set by the earlier LoadMenuItems call, which is never
 			// null; the menu is downloaded only when nothing is stored locally yet.
 			if (FbFriendItemSource.Count <= 0) {
 				FetchMenu ();
@@ -70,7 +70,7 @@ namespace BloggerApp.Core.ViewModels
 
 		IBLJobManagerService jobManager;
 		IMvxMessenger mMessangerService;
-		MvxSubscriptionToken _tokenRequestRelation;
+		MvxSubscriptionToken _menuRequestRelation;
 		MvxSubscriptionToken _advtokenRequestRelation;
 
 		public async void FetchAdvToken ()
@@ -124,7 +124,7 @@ namespace BloggerApp.Core.ViewModels
 			RaisePropertyChanged("ToastName");
 			mMessangerService = Mvx.Resolve<IMvxMessenger> ();
 			jobManager = Mvx.Resolve<IBLJobManagerService> ();
-			_tokenRequestRelation = mMessangerService.Subscribe<ReceiveMsgMessage> (OnGetMenuResponse);
+			_menuRequestRelation = mMessangerService.Subscribe<ReceiveMsgMessage> (OnGetMenuResponse);
 			await jobManager.ExecuteJob(typeof(BLGetMenuJob));
 		}
 
@@ -133,9 +133,9 @@ namespace BloggerApp.Core.ViewModels
 			try {
 				// Each subscription serves one response; FetchMenu subscribes again on every call,
 				// including refresh.
-				mMessangerService.Unsubscribe<ReceiveMsgMessage> (_tokenRequestRelation);
+				mMessangerService.Unsubscribe<ReceiveMsgMessage> (_menuRequestRelation);
 				if (msg.successResponse) {
-					LoadFriendRequestData ();
+					LoadMenuItems ();
 				} else {
 					// On failure the previously loaded list stays on screen.
 					ToastName = "Unable to download. Please Restart.";
@@ -146,13 +146,13 @@ namespace BloggerApp.Core.ViewModels
 
 		}
 
-		private void LoadFriendRequestData ()
+		private void LoadMenuItems ()
 		{
 			mMessangerService = Mvx.Resolve<IMvxMessenger> ();
-			List<DBMenuItem> mp = Mvx.Resolve<IDBManagerService>().GetAllMenuITems(0);
-			List<MenuModelItem> _menuList = new List<MenuModelItem> ();
-			foreach (DBMenuItem obj in mp) {
-				_menuList.Add(new MenuModelItem () {
+			List<DBMenuItem> menuItems = Mvx.Resolve<IDBManagerService>().GetAllMenuITems(0);
+			List<MenuModelItem> menuList = new List<MenuModelItem> ();
+			foreach (DBMenuItem obj in menuItems) {
+				menuList.Add(new MenuModelItem () {
 					Heading = obj.DisplayName,
 					ImgUrl = obj.ImageGuid,
 					Item = obj,
@@ -161,29 +161,29 @@ namespace BloggerApp.Core.ViewModels
 			}
 			// The whole list is replaced rather than edited in place, because only assigning this
 			// property raises the change notification.
-			FbFriendItemSource = _menuList;
+			FbFriendItemSource = menuList;
 		}
 		private MvxCommand<MenuModelItem> _friendSelectedCommand;
 		public IMvxCommand FriendSelectedCommand
 		{
 			get
 			{
-				return _friendSelectedCommand ?? (_friendSelectedCommand = new MvxCommand<MenuModelItem>(OnMemorySelected));
+				return _friendSelectedCommand ?? (_friendSelectedCommand = new MvxCommand<MenuModelItem>(OnMenuItemSelected));
 			}
 		}
 
-		private void OnMemorySelected(MenuModelItem friend)
+		private void OnMenuItemSelected(MenuModelItem item)
 		{
 			// Type 3 opens the video detail screen; every other type opens the article screen.
-			if (friend.Type==3) {
+			if (item.Type==3) {
 				// The item is set before navigating so the detail screen can read it when it
 				// opens.
-				BLConstants.itemselected = friend.Item;
-				_selectedFriend = friend;
+				BLConstants.itemselected = item.Item;
+				_selectedItem = item;
 				ShowViewModel<VideoDetailViewModel>();
 			}else{
-				BLConstants.itemselected = friend.Item;
-				_selectedFriend = friend;
+				BLConstants.itemselected = item.Item;
+				_selectedItem = item;
 				ShowViewModel<DetailViewModel>();
 			}
 		}

@@ -9,7 +9,7 @@ namespace BloggerApp.Core.ViewModels
     public class VideoDetailViewModel : MvxViewModel
     {
         MenuModelItem _item;
-        string _testDisplay = string.Empty;
+        string _textDisplay = string.Empty;
         string _imgUrl = string.Empty;
 
         /// <summary>
@@ -33,8 +33,8 @@ namespace BloggerApp.Core.ViewModels
 
         public string TextDisplay
         {
-            get { return _testDisplay; }
-            set { SetProperty(ref _testDisplay, value); }
+            get { return _textDisplay; }
+            set { SetProperty(ref _textDisplay, value); }
         }
 
         public string ImageUrlDisplay
