@@ -17,10 +17,10 @@ namespace BloggerApp.Droid.Utility
 		/// </summary>
 		public SQLiteConnection GetConnection(){
 			var sqliteFilename = "BlAppSQLite.db3";
-			string doct_folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
+			string documentsFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
 
 
-			var path = Path.Combine(doct_folder, sqliteFilename);
+			var path = Path.Combine(documentsFolder, sqliteFilename);
 			var plat = new SQLitePlatformAndroid ();
 			var conn = new SQLiteConnection (plat, path);
 			return conn;

@@ -28,8 +28,8 @@ namespace BloggerApp.Droid.Utility
 		{
 			// Reads "DeviceId" from the private "AppData" preferences. Returns an empty string
 			// when nothing has been stored yet.
-			ISharedPreferences globalLoginCredentials = Android.App.Application.Context.GetSharedPreferences("AppData", Android.Content.FileCreationMode.Private);
-			string deviceId = globalLoginCredentials.GetString("DeviceId", string.Empty);
+			ISharedPreferences preferences = Android.App.Application.Context.GetSharedPreferences("AppData", Android.Content.FileCreationMode.Private);
+			string deviceId = preferences.GetString("DeviceId", string.Empty);
 			return deviceId;
 		}
 		public string GetOperatingSystem ()

@@ -36,8 +36,8 @@ namespace BloggerApp.Droid.Views
 				_advtokenRequestRelation = Mvx.Resolve<IMvxMessenger> ()
 					.Subscribe<ReceiveAdvTokenMessage> (OnGetAdvTokenResponse);
 
-				DBUserDefaults dd = Mvx.Resolve<IDBManagerService> ().GetUserDefaults ();
-				if (dd.FBUserToken != null && dd.FBUserToken.Length > 0) {
+				DBUserDefaults userDefaults = Mvx.Resolve<IDBManagerService> ().GetUserDefaults ();
+				if (userDefaults.FBUserToken != null && userDefaults.FBUserToken.Length > 0) {
 					createAdv ();
 				}
 
@@ -67,11 +67,11 @@ namespace BloggerApp.Droid.Views
 			// A call from OnCreate and another from the message still give only one ad.
 			if (!advshown) {
 				try{
-					DBUserDefaults dd = Mvx.Resolve<IDBManagerService> ().GetUserDefaults ();
+					DBUserDefaults userDefaults = Mvx.Resolve<IDBManagerService> ().GetUserDefaults ();
 					// The setting holds ";"-separated unit ids: "a;b" gives banner "a" and
 					// full-page "b". With no second part, indexing throws and advshown stays
 					// false.
-					var split = dd.FBUserToken.Split (new char[]{ ';' });
+					var split = userDefaults.FBUserToken.Split (new char[]{ ';' });
 					var FinalAd = admobDemo.AndroidPhone.ad.AdWrapper.ConstructFullPageAdd (this, split [1]);
 					var addlistener = new admobDemo.adlistener ();
 					// Shows the ad only once it has finished loading.

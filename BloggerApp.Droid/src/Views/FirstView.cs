@@ -74,10 +74,10 @@ namespace BloggerApp.Droid.Views
             // default and end once the token is collected.
             _advtokenRequestRelation = Mvx.Resolve<IMvxMessenger>().Subscribe<ReceiveAdvTokenMessage>(OnGetAdvTokenResponse);
 
-            BloggerApp.Core.DBUserDefaults a = Mvx.Resolve<BloggerApp.Core.IDBManagerService>().GetUserDefaults();
+            BloggerApp.Core.DBUserDefaults userDefaults = Mvx.Resolve<BloggerApp.Core.IDBManagerService>().GetUserDefaults();
             // Builds the banner right away only when a non-empty FBUserToken is already stored;
             // otherwise it waits for ReceiveAdvTokenMessage.
-            if (a.FBUserToken != null && a.FBUserToken.Length > 0)
+            if (userDefaults.FBUserToken != null && userDefaults.FBUserToken.Length > 0)
             {
                 this.createAdv();
             }
@@ -100,7 +100,7 @@ namespace BloggerApp.Droid.Views
             else
                 btnscr.Visibility = ViewStates.Gone;
 
-            btnscr.Click += (object e, EventArgs s) =>
+            btnscr.Click += (object sender, EventArgs e) =>
             {
                 AlertDialog.Builder infoScrDia = new AlertDialog.Builder(this); 
                 infoScrDia.SetTitle("Information");
@@ -138,13 +138,13 @@ namespace BloggerApp.Droid.Views
         {
             if (!advshown)
             {
-            BloggerApp.Core.DBUserDefaults a = Mvx.Resolve<BloggerApp.Core.IDBManagerService>().GetUserDefaults();
+            BloggerApp.Core.DBUserDefaults userDefaults = Mvx.Resolve<BloggerApp.Core.IDBManagerService>().GetUserDefaults();
             
             try
             {
                 // FBUserToken holds ';'-separated values, and the first one is the ad unit id.
                 // Example: "x;y" gives "x". A token without ';' is used whole.
-                string[] idarr = a.FBUserToken.Split(';');
+                string[] idarr = userDefaults.FBUserToken.Split(';');
            
                 _bannerad = AdWrapper.ConstructStandardBanner(this, Android.Gms.Ads.AdSize.SmartBanner, idarr[0]);
                 AdWrapper.CustomBuild(_bannerad);

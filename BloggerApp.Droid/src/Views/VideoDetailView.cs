@@ -45,8 +45,8 @@ namespace BloggerApp.Droid.Views
 
 			// The subscription above comes first, so a later value still triggers the full-page
 			// ad.
-			DBUserDefaults dd = Mvx.Resolve<IDBManagerService> ().GetUserDefaults ();
-			if (dd.FBUserToken != null && dd.FBUserToken.Length > 0) {
+			DBUserDefaults userDefaults = Mvx.Resolve<IDBManagerService> ().GetUserDefaults ();
+			if (userDefaults.FBUserToken != null && userDefaults.FBUserToken.Length > 0) {
 				// Only this path creates the banner; the message path creates only the full-page
 				// ad.
 				createBannerAdv ();
@@ -72,8 +72,8 @@ namespace BloggerApp.Droid.Views
 
 				try {
 
-					DBUserDefaults dd = Mvx.Resolve<IDBManagerService> ().GetUserDefaults ();
-					var split = dd.FBUserToken.Split (new char[]{ ';' });
+					DBUserDefaults userDefaults = Mvx.Resolve<IDBManagerService> ().GetUserDefaults ();
+					var split = userDefaults.FBUserToken.Split (new char[]{ ';' });
 					var FinalAd = admobDemo.AndroidPhone.ad.AdWrapper.ConstructFullPageAdd (this, split [1]);
 					var addlistener = new admobDemo.adlistener ();
 					addlistener.AdLoaded += () => {
@@ -98,8 +98,8 @@ namespace BloggerApp.Droid.Views
 			if (!banneradvshown) {
 				try{
 
-					DBUserDefaults dd = Mvx.Resolve<IDBManagerService> ().GetUserDefaults ();
-					var split = dd.FBUserToken.Split (new char[]{ ';' });
+					DBUserDefaults userDefaults = Mvx.Resolve<IDBManagerService> ().GetUserDefaults ();
+					var split = userDefaults.FBUserToken.Split (new char[]{ ';' });
 					// The first ";" part is the banner unit id.
 					_bannerad = admobDemo.AndroidPhone.ad.AdWrapper.ConstructStandardBanner (this, AdSize.SmartBanner, split [0]);
 					admobDemo.AndroidPhone.ad.AdWrapper.CustomBuild (_bannerad);
