@@ -97,9 +97,7 @@ namespace BloggerApp.Core
             {
                 lock (locker)
                 {
-                    var RecordsToDel = database.DeleteAll<T>();
-
-                    return RecordsToDel;
+                    return database.DeleteAll<T>();
                 }
             }
             catch (Exception ex)
@@ -190,16 +188,16 @@ namespace BloggerApp.Core
         /// yet the passed object is still returned. Not wrapped in try, so a query failure
         /// propagates.
         /// </summary>
-        public DBMenuItem AddMenuItem(DBMenuItem message)
+        public DBMenuItem AddMenuItem(DBMenuItem item)
         {
             lock (locker)
             {
-                var data = database.GetAllWithChildren<DBMenuItem>().Where(u => u.Id == message.Id).ToList();
-                if (!message.Id.HasValue || (data == null || data.Count == 0))
+                var data = database.GetAllWithChildren<DBMenuItem>().Where(u => u.Id == item.Id).ToList();
+                if (!item.Id.HasValue || (data == null || data.Count == 0))
                 {
-                    Insert(message);
+                    Insert(item);
                 }
-                return message;
+                return item;
             }
         }
 

@@ -21,7 +21,7 @@ namespace BloggerApp.Core
         DBUserDefaults GetUserDefaults();
         DBUserDefaults UpdateUserDefaults(DBUserDefaults defaults);
 
-        DBMenuItem AddMenuItem(DBMenuItem message);
+        DBMenuItem AddMenuItem(DBMenuItem item);
         List<DBMenuItem> GetAllMenuITems(int refid);
     }
 }

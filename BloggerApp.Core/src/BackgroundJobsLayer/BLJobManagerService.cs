@@ -30,10 +30,9 @@ namespace BloggerApp.Core.BackgroundJobsLayer
 		{
 			try
 			{
-				BLJob job = null;
 				// jobType must have a public parameterless constructor and derive from BLJob;
 				// otherwise job is null and the call below throws, which is caught and returns 0.
-				job =  Activator.CreateInstance(jobType) as BLJob;
+				BLJob job = Activator.CreateInstance(jobType) as BLJob;
 
 				await job.DoJob();
 			}
@@ -49,8 +48,7 @@ namespace BloggerApp.Core.BackgroundJobsLayer
 			try
 			{
 				
-				BLJob job = null;
-				job = Activator.CreateInstance(jobType) as BLJob;
+				BLJob job = Activator.CreateInstance(jobType) as BLJob;
 				// Parameters must be set before DoJob, which reads them.
 				job.SetParameters(param);
 				await job.DoJob();
@@ -66,8 +64,7 @@ namespace BloggerApp.Core.BackgroundJobsLayer
 		{
 			try
 			{
-				BLJob job = null;
-				job = Activator.CreateInstance(jobType) as BLJob;
+				BLJob job = Activator.CreateInstance(jobType) as BLJob;
 
 				await job.DoJob();
 			}
@@ -104,8 +101,7 @@ namespace BloggerApp.Core.BackgroundJobsLayer
 			try
 			{
 
-				BLJob job = null;
-				job = Activator.CreateInstance(jobType) as BLJob;
+				BLJob job = Activator.CreateInstance(jobType) as BLJob;
 				job.SetParameters(param);
 				// Parameters and file data are both set before DoJob runs.
 				job.SetFileParameters(filedata);
